@@ -1,0 +1,169 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+using Siemens.Automation.Basics.Xml;
+namespace Siemens.Welrator.Hmi.Utah.Globalization
+{
+	/// <summary>
+	/// Image size helpers, including reading SVG dimensions in pixels.
+	/// </summary>
+	public static class CommonImageUtils
+	{
+		public static readonly Size s_ThumbnailSize = new Size(150, 60);
+		private const string s_Centimeter = "cm";
+		private const string s_Inch = "in";
+		private const string s_Millimeter = "mm";
+		private const string s_Pixel = "px";
+		private const string s_Point = "pt";
+		private const string s_Em = "em";
+		/// <summary>
+		/// Only metafiles whose resolution exceeds the screen DPI are scaled. For example, 1000 px
+		/// wide at 300 dpi on a 96 dpi screen gives 320 px. Each side is clamped to at least 1.
+		/// </summary>
+		public static Size GetNormalizedSize(Image image)
+		{
+			Size size = image.Size;
+			if (image is Metafile)
+			{
+				using Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
+				if (image.HorizontalResolution > graphics.DpiX || image.VerticalResolution > graphics.DpiY)
+				{
+					float num = graphics.DpiX * (float)image.Width / image.HorizontalResolution;
+					float num2 = graphics.DpiY * (float)image.Height / image.VerticalResolution;
+					num = ((!((double)num < 1.0)) ? num : 1f);
+					num2 = ((!((double)num2 < 1.0)) ? num2 : 1f);
+					size = new Size((int)num, (int)num2);
+				}
+			}
+			return size;
+		}
+		/// <summary>
+		/// Reads width and height from the first svg element. When either is missing or not
+		/// positive, both come from the viewBox. Returns Size.Empty when nothing usable is found.
+		/// </summary>
+		public static Size GetSVGWidhtHeight(Stream stream)
+		{
+			Size empty = Size.Empty;
+			XmlReaderSettings xmlReaderSettings = SecureXmlReaderSettings.CreateXmlReaderSettings();
+			// The DTD is ignored rather than processed, so SVG files with a DOCTYPE still parse.
+			xmlReaderSettings.DtdProcessing = DtdProcessing.Ignore;
+			using (XmlReader xmlReader = XmlReader.Create(stream, xmlReaderSettings))
+			{
+				while (xmlReader.Read())
+				{
+					if (xmlReader.NodeType != XmlNodeType.Element || !(xmlReader.Name == "svg"))
+					{
+						continue;
+					}
+					string attribute = xmlReader.GetAttribute("width");
+					string attribute2 = xmlReader.GetAttribute("height");
+					if (!string.IsNullOrEmpty(attribute))
+					{
+						empty.Width = ParseSizeToPixel(attribute);
+					}
+					if (!string.IsNullOrEmpty(attribute2))
+					{
+						empty.Height = ParseSizeToPixel(attribute2);
+					}
+					if (empty.Width <= 0 || empty.Height <= 0)
+					{
+						string attribute3 = xmlReader.GetAttribute("viewBox");
+						if (string.IsNullOrEmpty(attribute3))
+						{
+							break;
+						}
+						empty = ParseViewBoxSize(attribute3);
+					}
+					break;
+				}
+			}
+			return empty;
+		}
+		/// <summary>
+		/// Converts a length to pixels at 96 dpi. For example, "2.54cm" gives 96 and "2em" gives
+		/// 32. The checks are substring tests that run in sequence, so a later matching unit
+		/// overwrites an earlier result.
+		/// </summary>
+		private static int ParseSizeToPixel(string sizeStringUnit)
+		{
+			double sizeParsed = 0.0;
+			int num = 96;
+			if (sizeStringUnit.Contains("px"))
+			{
+				// TrimEnd removes any trailing run of these characters, not the exact suffix.
+				ParseSizeToDouble(sizeStringUnit.TrimEnd("px".ToCharArray()), out sizeParsed);
+			}
+			if (sizeStringUnit.Contains("pt"))
+			{
+				ParseSizeToDouble(sizeStringUnit.TrimEnd("pt".ToCharArray()), out sizeParsed);
+				sizeParsed = sizeParsed * 72.0 / (double)num;
+			}
+			if (sizeStringUnit.Contains("cm"))
+			{
+				ParseSizeToDouble(sizeStringUnit.TrimEnd("cm".ToCharArray()), out sizeParsed);
+				sizeParsed = sizeParsed * (double)num / 2.54;
+			}
+			if (sizeStringUnit.Contains("mm"))
+			{
+				ParseSizeToDouble(sizeStringUnit.TrimEnd("mm".ToCharArray()), out sizeParsed);
+				sizeParsed = sizeParsed * (double)num / 25.4;
+			}
+			if (sizeStringUnit.Contains("in"))
+			{
+				ParseSizeToDouble(sizeStringUnit.TrimEnd("in".ToCharArray()), out sizeParsed);
+				sizeParsed *= (double)num;
+			}
+			if (sizeStringUnit.Contains("em"))
+			{
+				ParseSizeToDouble(sizeStringUnit.TrimEnd("em".ToCharArray()), out sizeParsed);
+				sizeParsed *= 16.0;
+			}
+			// A unitless number, or an unrecognised unit, is parsed as plain pixels. If parsing
+			// fails, the result is 0.
+			if (sizeParsed <= 0.0)
+			{
+				ParseSizeToDouble(sizeStringUnit, out sizeParsed);
+			}
+			return Convert.ToInt32(sizeParsed);
+		}
+		/// <summary>
+		/// The viewBox must have exactly four values separated by single spaces. The third and
+		/// fourth must be positive, or Size.Empty is returned.
+		/// </summary>
+		private static Size ParseViewBoxSize(string viewBox)
+		{
+			double num = 0.0;
+			Size result = Size.Empty;
+			string[] array = viewBox.Split(' ');
+			if (array.Length != 4)
+			{
+				return Size.Empty;
+			}
+			if (ParseSizeToDouble(array[2], out num) && num > 0.0)
+			{
+				result.Width = Convert.ToInt32(num);
+			}
+			else
+			{
+				return Size.Empty;
+			}
+			if (ParseSizeToDouble(array[3], out num) && num > 0.0)
+			{
+				result.Height = Convert.ToInt32(num);
+			}
+			else
+			{
+				return Size.Empty;
+			}
+			return result;
+		}
+		private static bool ParseSizeToDouble(string sizeString, out double sizeParsed)
+		{
+			// Signs and exponents are rejected, so "-5" and "1e2" fail to parse.
+			return double.TryParse(sizeString, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out sizeParsed);
+		}
+	}
+}
