@@ -99,7 +99,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 			if (sizeStringUnit.Contains("pt"))
 			{
 				ParseSizeToDouble(sizeStringUnit.TrimEnd("pt".ToCharArray()), out sizeParsed);
-				sizeParsed = sizeParsed * 72.0 / (double)num;
+				sizeParsed = sizeParsed * (double)num / 72.0;
 			}
 			if (sizeStringUnit.Contains("cm"))
 			{

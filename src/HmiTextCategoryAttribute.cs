@@ -1,7 +1,7 @@
 using System;
 namespace Siemens.Welrator.Hmi.Utah.Globalization
 {
-	[AttributeUsage(AttributeTargets.Class)]
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property)]
 	public sealed class HmiTextCategoryAttribute : Attribute
 	{
 		private string m_textCategory;

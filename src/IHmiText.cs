@@ -10,7 +10,6 @@ using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.Globalization.FormattedText;
 using Siemens.Welrator.Hmi.Utah.Globalization.LanguageAndFontSettings;
-using Siemens.Automation.ObjectFrame.ControlDesignBase;
 
 namespace Siemens.Welrator.Hmi.Utah.Globalization
 {

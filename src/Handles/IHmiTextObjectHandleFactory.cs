@@ -1,12 +1,10 @@
 using System;
 using Siemens.Automation.Basics.Browsing;
 using Siemens.Automation.ObjectFrame;
-using Siemens.Automation.ObjectFrame.ControlDesignBase;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Common.Base.Collections;
 using Siemens.Welrator.Hmi.Utah.Device;
 using Siemens.Welrator.Hmi.Utah.Globalization.LanguageAndFontSettings;
-using Siemens.Automation.Utilities;
 
 namespace Siemens.Welrator.Hmi.Utah.Globalization.Handles
 {
