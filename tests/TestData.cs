@@ -1,10 +1,13 @@
 using System;
 using System.IO;
+using System.Text;
 
 namespace Globalization.Tests
 {
 	internal static class TestData
 	{
+		public static Stream Svg(string xml) => new MemoryStream(Encoding.UTF8.GetBytes(xml));
+
 		/// <summary>A placeable WMF holding only its end record, with the given bounds in units of 1/inch.</summary>
 		public static byte[] PlaceableWmf(short width, short height, ushort inch)
 		{

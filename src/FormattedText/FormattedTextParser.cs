@@ -64,10 +64,9 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                 if (reference != null || subreference != null)
                     Link = new FieldLink(reference, subreference);
 
-                // A missing domain, or a name that is not a defined DomainType, is unknown.
-                FieldInfoDomainType = Enum.TryParse(field.GetAttribute(s_DomainAttribute), out DomainType domainType) && Enum.IsDefined(typeof(DomainType), domainType)
-                    ? domainType
-                    : DomainType.UnknownDomain;
+                // A missing domain, or anything but the name of a DomainType, is unknown.
+                var domain = field.GetAttribute(s_DomainAttribute);
+                FieldInfoDomainType = Enum.IsDefined(typeof(DomainType), domain) ? (DomainType)Enum.Parse(typeof(DomainType), domain) : DomainType.UnknownDomain;
             }
 
             public FieldLink Link { get; }
