@@ -174,6 +174,6 @@ namespace Siemens.Automation.CommonServices.ReleaseManagement
 
 	public class ReleaseManagementService : IReleaseManagementService
 	{
-		public Version ProjectCompatibilityVersion { get; set; } = new Version(1, 0);
+		public Version ProjectCompatibilityVersion { get; } = new Version(1, 0);
 	}
 }

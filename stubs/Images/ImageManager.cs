@@ -16,7 +16,7 @@ namespace Siemens.Welrator.Hmi.Utah.Images
 		/// <summary>A new empty image, named Image_1, Image_2 and so on until it loads a file.</summary>
 		public IHmiImage CreateHmiImage()
 		{
-			return new HmiImage { Name = "Image_" + ++m_CreatedCount, Manager = this };
+			return new HmiImage { Name = "Image_" + ++m_CreatedCount };
 		}
 
 		/// <summary>A blank placeholder.</summary>
