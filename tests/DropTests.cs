@@ -65,8 +65,7 @@ namespace Globalization.Tests
 		[Fact]
 		public void NoImageGivesNull()
 		{
-			var notAnImage = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
-			File.WriteAllText(notAnImage, "text");
+			var notAnImage = TestHost.NotAnImageFile();
 			Assert.Null(DropImageHelper.GetImageFromDataObject(null));
 			Assert.Null(DropImageHelper.GetImageFromDataObject(Data(DataFormats.FileDrop, new[] { notAnImage })));
 			Assert.Null(DropImageHelper.GetImageFromDataObject(Data(DataFormats.Text, "text")));
@@ -199,8 +198,7 @@ namespace Globalization.Tests
 			Assert.Equal(new Size(12, 8), edited.CurrentSize());
 			AnswerFileDialog(null);
 			Assert.Same(original, service.EditHmiImage(original));
-			var notAnImage = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
-			File.WriteAllText(notAnImage, "text");
+			var notAnImage = TestHost.NotAnImageFile();
 			AnswerFileDialog(notAnImage);
 			Assert.Same(original, service.EditHmiImage(original));
 		}

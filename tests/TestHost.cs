@@ -31,11 +31,21 @@ namespace Globalization.Tests
 
 		public HmiObjectHandle DroppedImage => (HmiObjectHandle)ScreenItem["Image"];
 
+		private static string NewPngPath() => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+
 		public static string PngFile(int width, int height)
 		{
-			var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".png");
+			var path = NewPngPath();
 			using (var bitmap = new Bitmap(width, height))
 				bitmap.Save(path, ImageFormat.Png);
+			return path;
+		}
+
+		/// <summary>A file with an image extension whose content is text.</summary>
+		public static string NotAnImageFile()
+		{
+			var path = NewPngPath();
+			File.WriteAllText(path, "text");
 			return path;
 		}
 	}
