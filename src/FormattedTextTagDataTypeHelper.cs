@@ -95,7 +95,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 					dataTypeGroup = helper.GetFloatingPointDataTypes(4u);
 					break;
 				case DisplayType.Double:
-					dataTypeGroup = helper.GetFloatingPointDataTypes(20u);
+					dataTypeGroup = helper.GetFloatingPointDataTypes(8u);
 					break;
 			}
 			return dataTypeGroup;

@@ -32,7 +32,7 @@ namespace Globalization.Tests
 		[InlineData(DisplayType.Int32, s_Numeric + ",Bool,DateTime512,TimeOfDay")]
 		[InlineData(DisplayType.TimeOfDay, s_Numeric + ",Bool,DateTime512,TimeOfDay")]
 		[InlineData(DisplayType.Float, "Real4")]
-		[InlineData(DisplayType.Double, "Real20")]
+		[InlineData(DisplayType.Double, "Real8")]
 		[InlineData(DisplayType.String, "String")]
 		[InlineData(DisplayType.Date, "Date,Time,DateTime")]
 		[InlineData(DisplayType.Time, "Date,Time,DateTime")]
