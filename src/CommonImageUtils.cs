@@ -73,7 +73,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 						string attribute3 = xmlReader.GetAttribute("viewBox");
 						if (string.IsNullOrEmpty(attribute3))
 						{
-							break;
+							return Size.Empty;
 						}
 						empty = ParseViewBoxSize(attribute3);
 					}

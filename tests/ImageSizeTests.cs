@@ -39,6 +39,7 @@ namespace Globalization.Tests
 
 		[Theory]
 		[InlineData("<svg/>")]
+		[InlineData("<svg width='100'/>")]
 		[InlineData("<svg viewBox='0 0 300'/>")]
 		[InlineData("<svg viewBox='0 0 300 -1'/>")]
 		[InlineData("<html width='10' height='10'/>")]
