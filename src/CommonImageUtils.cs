@@ -31,11 +31,11 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 				using Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
 				if (image.HorizontalResolution > graphics.DpiX || image.VerticalResolution > graphics.DpiY)
 				{
-					float num = graphics.DpiX * (float)image.Width / image.HorizontalResolution;
-					float num2 = graphics.DpiY * (float)image.Height / image.VerticalResolution;
-					num = ((!((double)num < 1.0)) ? num : 1f);
-					num2 = ((!((double)num2 < 1.0)) ? num2 : 1f);
-					size = new Size((int)num, (int)num2);
+					float width = graphics.DpiX * image.Width / image.HorizontalResolution;
+					float height = graphics.DpiY * image.Height / image.VerticalResolution;
+					width = width < 1f ? 1f : width;
+					height = height < 1f ? 1f : height;
+					size = new Size((int)width, (int)height);
 				}
 			}
 			return size;
@@ -46,7 +46,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 		/// </summary>
 		public static Size GetSVGWidhtHeight(Stream stream)
 		{
-			Size empty = Size.Empty;
+			Size size = Size.Empty;
 			XmlReaderSettings xmlReaderSettings = SecureXmlReaderSettings.CreateXmlReaderSettings();
 			// The DTD is ignored rather than processed, so SVG files with a DOCTYPE still parse.
 			xmlReaderSettings.DtdProcessing = DtdProcessing.Ignore;
@@ -58,29 +58,29 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 					{
 						continue;
 					}
-					string attribute = xmlReader.GetAttribute("width");
-					string attribute2 = xmlReader.GetAttribute("height");
-					if (!string.IsNullOrEmpty(attribute))
+					string width = xmlReader.GetAttribute("width");
+					string height = xmlReader.GetAttribute("height");
+					if (!string.IsNullOrEmpty(width))
 					{
-						empty.Width = ParseSizeToPixel(attribute);
+						size.Width = ParseSizeToPixel(width);
 					}
-					if (!string.IsNullOrEmpty(attribute2))
+					if (!string.IsNullOrEmpty(height))
 					{
-						empty.Height = ParseSizeToPixel(attribute2);
+						size.Height = ParseSizeToPixel(height);
 					}
-					if (empty.Width <= 0 || empty.Height <= 0)
+					if (size.Width <= 0 || size.Height <= 0)
 					{
-						string attribute3 = xmlReader.GetAttribute("viewBox");
-						if (string.IsNullOrEmpty(attribute3))
+						string viewBox = xmlReader.GetAttribute("viewBox");
+						if (string.IsNullOrEmpty(viewBox))
 						{
 							return Size.Empty;
 						}
-						empty = ParseViewBoxSize(attribute3);
+						size = ParseViewBoxSize(viewBox);
 					}
 					break;
 				}
 			}
-			return empty;
+			return size;
 		}
 		/// <summary>
 		/// Converts a length to pixels at 96 dpi. For example, "2.54cm" gives 96 and "2em" gives
@@ -90,35 +90,35 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 		private static int ParseSizeToPixel(string sizeStringUnit)
 		{
 			double sizeParsed = 0.0;
-			int num = 96;
-			if (sizeStringUnit.Contains("px"))
+			int dpi = 96;
+			if (sizeStringUnit.Contains(s_Pixel))
 			{
 				// TrimEnd removes any trailing run of these characters, not the exact suffix.
-				ParseSizeToDouble(sizeStringUnit.TrimEnd("px".ToCharArray()), out sizeParsed);
+				ParseSizeToDouble(sizeStringUnit.TrimEnd(s_Pixel.ToCharArray()), out sizeParsed);
 			}
-			if (sizeStringUnit.Contains("pt"))
+			if (sizeStringUnit.Contains(s_Point))
 			{
-				ParseSizeToDouble(sizeStringUnit.TrimEnd("pt".ToCharArray()), out sizeParsed);
-				sizeParsed = sizeParsed * (double)num / 72.0;
+				ParseSizeToDouble(sizeStringUnit.TrimEnd(s_Point.ToCharArray()), out sizeParsed);
+				sizeParsed = sizeParsed * dpi / 72.0;
 			}
-			if (sizeStringUnit.Contains("cm"))
+			if (sizeStringUnit.Contains(s_Centimeter))
 			{
-				ParseSizeToDouble(sizeStringUnit.TrimEnd("cm".ToCharArray()), out sizeParsed);
-				sizeParsed = sizeParsed * (double)num / 2.54;
+				ParseSizeToDouble(sizeStringUnit.TrimEnd(s_Centimeter.ToCharArray()), out sizeParsed);
+				sizeParsed = sizeParsed * dpi / 2.54;
 			}
-			if (sizeStringUnit.Contains("mm"))
+			if (sizeStringUnit.Contains(s_Millimeter))
 			{
-				ParseSizeToDouble(sizeStringUnit.TrimEnd("mm".ToCharArray()), out sizeParsed);
-				sizeParsed = sizeParsed * (double)num / 25.4;
+				ParseSizeToDouble(sizeStringUnit.TrimEnd(s_Millimeter.ToCharArray()), out sizeParsed);
+				sizeParsed = sizeParsed * dpi / 25.4;
 			}
-			if (sizeStringUnit.Contains("in"))
+			if (sizeStringUnit.Contains(s_Inch))
 			{
-				ParseSizeToDouble(sizeStringUnit.TrimEnd("in".ToCharArray()), out sizeParsed);
-				sizeParsed *= (double)num;
+				ParseSizeToDouble(sizeStringUnit.TrimEnd(s_Inch.ToCharArray()), out sizeParsed);
+				sizeParsed *= dpi;
 			}
-			if (sizeStringUnit.Contains("em"))
+			if (sizeStringUnit.Contains(s_Em))
 			{
-				ParseSizeToDouble(sizeStringUnit.TrimEnd("em".ToCharArray()), out sizeParsed);
+				ParseSizeToDouble(sizeStringUnit.TrimEnd(s_Em.ToCharArray()), out sizeParsed);
 				sizeParsed *= 16.0;
 			}
 			// A unitless number, or an unrecognised unit, is parsed as plain pixels. If parsing
@@ -135,24 +135,24 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 		/// </summary>
 		private static Size ParseViewBoxSize(string viewBox)
 		{
-			double num = 0.0;
+			double side = 0.0;
 			Size result = Size.Empty;
-			string[] array = viewBox.Split(' ');
-			if (array.Length != 4)
+			string[] values = viewBox.Split(' ');
+			if (values.Length != 4)
 			{
 				return Size.Empty;
 			}
-			if (ParseSizeToDouble(array[2], out num) && num > 0.0)
+			if (ParseSizeToDouble(values[2], out side) && side > 0.0)
 			{
-				result.Width = Convert.ToInt32(num);
+				result.Width = Convert.ToInt32(side);
 			}
 			else
 			{
 				return Size.Empty;
 			}
-			if (ParseSizeToDouble(array[3], out num) && num > 0.0)
+			if (ParseSizeToDouble(values[3], out side) && side > 0.0)
 			{
-				result.Height = Convert.ToInt32(num);
+				result.Height = Convert.ToInt32(side);
 			}
 			else
 			{
