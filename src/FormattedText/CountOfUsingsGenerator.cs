@@ -13,14 +13,14 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
         /// <summary>
         /// Object that references are resolved against; it is only read.
         /// </summary>
-        private readonly ICoreObject s_CoreText;
+        private readonly ICoreObject m_CoreText;
 
         /// <summary>
         /// Ctor.
         /// </summary>
         public CountOfUsingsGenerator(ICoreObject coreText)
         {
-            this.s_CoreText = coreText;
+            m_CoreText = coreText;
             CountOfUsings = new Dictionary<ICoreObject, int>();
         }
 
@@ -57,13 +57,13 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization.FormattedText
                 if (null != fieldInfo.Link.Reference)
                 {
                     // A reference and a subreference in the same field each add to the count.
-                    var o = fieldInfo.Link.Reference.GetObject(s_CoreText);
+                    var o = fieldInfo.Link.Reference.GetObject(m_CoreText);
                     CountReference(o);
                 }
 
                 if (null != fieldInfo.Link.Subreference)
                 {
-                    var o = fieldInfo.Link.Subreference.GetObject(s_CoreText);
+                    var o = fieldInfo.Link.Subreference.GetObject(m_CoreText);
                     CountReference(o);
                 }
             }
