@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Siemens.Welrator.Hmi.Utah.Common.Base;
 using Siemens.Welrator.Hmi.Utah.Globalization.FormattedText;
@@ -63,9 +62,9 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 					dataTypeGroup = helper.GetStringDataTypes();
 					break;
 				case DisplayType.Default:
-					// Default takes every integer code from GetIntegetDataTypes. Adding code 34
+					// Default takes every integer code from GetIntegerDataTypes. Adding code 34
 					// again at the end repeats an entry that is already present.
-					dataTypeGroup = GetIntegetDataTypes(helper);
+					dataTypeGroup = GetIntegerDataTypes(helper);
 					dataTypeGroup.Add(helper.GetBitDataTypes());
 					dataTypeGroup.Add(helper.GetFloatingPointDataTypes(4u));
 					dataTypeGroup.Add(helper.GetFloatingPointDataTypes(8u));
@@ -103,7 +102,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 		/// <summary>
 		/// Builds the group from eight integer codes, added in the order shown.
 		/// </summary>
-		private static IDataTypeGroup GetIntegetDataTypes(IDataTypeGroupHelper helper)
+		private static IDataTypeGroup GetIntegerDataTypes(IDataTypeGroupHelper helper)
 		{
 			IDataTypeGroup dataTypeGroup = helper.GetIntegerDataTypes(17u);
 			dataTypeGroup.Add(helper.GetIntegerDataTypes(33u));
@@ -119,7 +118,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 		{
 			// Devices whose tag proxy type exposes HmiDataType use that name. All others fall back
 			// to DataType.
-			if (hmiTag.ManagerHost["Siemens.Welrator.Hmi.Utah.Tag.HmiTag"].GetDeviceProxyType(hmiTag.Device, null).GetProperty(s_HmiDataTypePropertyName) != (PropertyInfo)null)
+			if (hmiTag.ManagerHost["Siemens.Welrator.Hmi.Utah.Tag.HmiTag"].GetDeviceProxyType(hmiTag.Device, null).GetProperty(s_HmiDataTypePropertyName) != null)
 			{
 				return s_HmiDataTypePropertyName;
 			}
