@@ -115,7 +115,7 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 			else
 			{
 				// A read-only target property refuses any clipboard payload.
-				if (target is IPropertyAccess && ((IPropertyAccess)target).IsReadonly(propertyName))
+				if (target is IPropertyAccess propertyAccess && propertyAccess.IsReadonly(propertyName))
 				{
 					args.DragEventArgs.Effect = DragDropEffects.None;
 					return;
@@ -136,9 +136,9 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 		private HmiObjectHandle GetHandleFromObject(object o)
 		{
 			HmiObjectHandle hmiObjectHandleFromObject = HmiObjectConstants.GetHmiObjectHandleFromObject(o);
-			if (HmiObjectHandle.IsNullOrEmpty(hmiObjectHandleFromObject) && o is IComponent component && component.Site is IUtahSite && ((IUtahSite)component.Site).HmiObject != null)
+			if (HmiObjectHandle.IsNullOrEmpty(hmiObjectHandleFromObject) && o is IComponent component && component.Site is IUtahSite utahSite && utahSite.HmiObject != null)
 			{
-				hmiObjectHandleFromObject = HmiObjectConstants.GetHandleFromObject(((IUtahSite)component.Site).HmiObject);
+				hmiObjectHandleFromObject = HmiObjectConstants.GetHandleFromObject(utahSite.HmiObject);
 			}
 			return hmiObjectHandleFromObject;
 		}
