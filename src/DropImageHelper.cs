@@ -51,9 +51,9 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 			}
 			// DroppableLink only requires that some file in the list is a valid image, yet only
 			// the first file is loaded, so this can still return null.
-			if (DroppableLink(dataObject) && dataObject.GetData(DataFormats.FileDrop) is Array array && array.Length > 0)
+			if (DroppableLink(dataObject) && dataObject.GetData(DataFormats.FileDrop) is Array fileNames && fileNames.Length > 0)
 			{
-				return GetImageFromFile(array.GetValue(0) as string);
+				return GetImageFromFile(fileNames.GetValue(0) as string);
 			}
 			return null;
 		}
@@ -131,13 +131,13 @@ namespace Siemens.Welrator.Hmi.Utah.Globalization
 			{
 				return false;
 			}
-			if (!(dataObject.GetData(DataFormats.FileDrop) is string[] array) || array.Length < 1)
+			if (!(dataObject.GetData(DataFormats.FileDrop) is string[] fileNames) || fileNames.Length < 1)
 			{
 				return false;
 			}
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < fileNames.Length; i++)
 			{
-				if (FileSystemHelper.IsValidImageFile(array[i]))
+				if (FileSystemHelper.IsValidImageFile(fileNames[i]))
 				{
 					return true;
 				}
